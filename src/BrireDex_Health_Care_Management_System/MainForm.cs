@@ -31,11 +31,17 @@ public partial class MainForm : Form
     private void RunMeterJob(Action<Taidoc.DownLoadPCLinkLib> job)
     {
         Taidoc.DownLoadPCLinkLib meter = new Taidoc.DownLoadPCLinkLib(MeterName.Text);
-        if (meter.ComWithMeter())
-            job(meter);
-        else
-            Interaction.MsgBox(rm.GetString("Msg_CannotConnect"), MsgBoxStyle.OkOnly, rm.GetString("FormTitle"));
-        meter.disConnect();
+        try
+        {
+            if (meter.ComWithMeter())
+                job(meter);
+            else
+                Interaction.MsgBox(rm.GetString("Msg_CannotConnect"), MsgBoxStyle.OkOnly, rm.GetString("FormTitle"));
+        }
+        finally
+        {
+            meter.disConnect();
+        }
     }
 
     private void DownloadButton_Click(object sender, EventArgs e)

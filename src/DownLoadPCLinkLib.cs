@@ -120,14 +120,14 @@ namespace Taidoc
                 if (n == 0 || n == 65535)
                 {
                     Microsoft.VisualBasic.Interaction.MsgBox(MainForm.Default.rm.GetString("Msg_NoDataInMeter"),
-                    (MsgBoxStyle)MsgBoxStyle.OkOnly, MainForm.Default.rm.GetString("FormTitle"));
+                    MsgBoxStyle.OkOnly, MainForm.Default.rm.GetString("FormTitle"));
                     return null;
                 }
 
                 if (n < 0)
                 {
                     Microsoft.VisualBasic.Interaction.MsgBox(MainForm.Default.rm.GetString("Msg_DllError"),
-                    (MsgBoxStyle)MsgBoxStyle.OkOnly, MainForm.Default.rm.GetString("FormTitle"));
+                    MsgBoxStyle.OkOnly, MainForm.Default.rm.GetString("FormTitle"));
                     return null;
                 }
 
@@ -234,14 +234,14 @@ namespace Taidoc
                         else
                         {
                             Microsoft.VisualBasic.Interaction.MsgBox(MainForm.Default.rm.GetString("Msg_ReadMeterData"),
-                                (MsgBoxStyle)MsgBoxStyle.OkOnly, MainForm.Default.rm.GetString("FormTitle"));
+                                MsgBoxStyle.OkOnly, MainForm.Default.rm.GetString("FormTitle"));
                             break;
                         }
                     }
                     else
                     {
                         Microsoft.VisualBasic.Interaction.MsgBox(MainForm.Default.rm.GetString("Msg_ReadMeterData"),
-                                (MsgBoxStyle)MsgBoxStyle.OkOnly, MainForm.Default.rm.GetString("FormTitle"));
+                                MsgBoxStyle.OkOnly, MainForm.Default.rm.GetString("FormTitle"));
                         break;
                     }
                 }
@@ -250,7 +250,7 @@ namespace Taidoc
             }
             catch
             {
-                Microsoft.VisualBasic.Interaction.MsgBox("GetLastNRecord Error",(MsgBoxStyle)MsgBoxStyle.OkOnly,
+                Microsoft.VisualBasic.Interaction.MsgBox("GetLastNRecord Error",MsgBoxStyle.OkOnly,
                      MainForm.Default.rm.GetString("FormTitle"));
                 frmD.Close();
                 return null;

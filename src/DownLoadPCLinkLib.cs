@@ -25,8 +25,7 @@ namespace Taidoc
         public DownLoadPCLinkLib(string MName)
         {
            
-            GetData C = new GetData();
-            MeterID = C.getMeterID(MName);
+            MeterID = new GetData().getMeterID(MName);
             if(MeterID.Length==6)
                 MeterID = MeterID.Substring(2, 4);
         }
